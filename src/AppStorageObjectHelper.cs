@@ -34,8 +34,7 @@ namespace IXVEVO.DynamicWallpaper.AppData
             {
                 ApplicationDataContainer root = ApplicationData.Current.LocalSettings;
                 // A null T serializes to the text "null", which reads back as the default.
-                string strObj = JsonConvert.SerializeObject(t);
-                root.Values[key] = strObj;
+                root.Values[key] = JsonConvert.SerializeObject(t);
                 return true;
             }
             catch (Exception ex)
